@@ -1,0 +1,35 @@
+using System.Web;
+
+namespace AjaxDemo
+{
+	public class CountComments : IHttpHandler
+	{
+	    static int numZan = 0;
+	    static int caiNum = 0;
+		public void ProcessRequest(HttpContext context)
+		{
+			//1 设置返回的类型 可以载 ashx  payment 中 或者 webconfig中添加
+			context.Response.ContentType = "text/html";
+	        string returnHtml = "";
+	        if(context.Request.Form["Zan"] != null)
+	        {
+	            numZan++;
+	        }
+	        else if(context.Request.Form["Cai"] != null)
+	        {
+	            caiNum++;
+	        }
+	        var data = new { ZanNum = numZan, CaiNum = caiNum };
+	        returnHtml = Common_Nvelocity.RenderHTML("YoukuVideo.html", data);
+	        context.Response.Write(returnHtml);
+		}
+
+		public bool IsReusable
+		{
+			get
+			{
+				return false;
+			}
+		}
+	}
+}
