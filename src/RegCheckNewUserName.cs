@@ -12,7 +12,7 @@ namespace AjaxDemo
 
         public void ProcessRequest(HttpContext context)
         {
-            //1 设置返回的类型 可以载 ashx  payment 中 或者 webconfig中添加
+            //1 设置返回的类型 可以在 ashx 中 或者 web.config中添加
             context.Response.ContentType = "text/html";
             //2 获取提供的数据
             List<string> existUserList = new List<string>();

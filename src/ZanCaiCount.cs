@@ -9,7 +9,7 @@ namespace AjaxDemo
 	    static int caiNum = 0;
 		public void ProcessRequest(HttpContext context)
 		{
-	        //1 设置返回的类型 可以载 ashx  payment 中 或者 webconfig中添加
+	        //1 设置返回的类型 可以在 ashx 中 或者 web.config中添加
 			context.Response.ContentType = "text/html";
 	        string key = context.Request.QueryString["Action"];
 	        if(key == "Zan")
