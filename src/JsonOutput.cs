@@ -37,9 +37,9 @@ namespace AjaxDemo
                 Address = "广州"
             });
             var jss = new JavaScriptSerializer();
-            var streamString = jss.Serialize(persons);
+            var jsonString = jss.Serialize(persons);
             //向浏览器返回JSON字符串
-            context.Response.Write(streamString);
+            context.Response.Write(jsonString);
         }
 
         public bool IsReusable
