@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using NVelocity.App;
-using Commons.Collections;
-using NVelocity;
 
 namespace AjaxDemo
 {
