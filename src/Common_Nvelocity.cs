@@ -31,8 +31,7 @@ namespace AjaxDemo
 			NVelocity.Template template = velocity.GetTemplate(TemplateName);
 			StringWriter sw = new StringWriter();
 			template.Merge(context, sw);
-			string result = sw.GetStringBuilder().ToString();
-			return result;
+			return sw.GetStringBuilder().ToString();
 		}
 	}
 }

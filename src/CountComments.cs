@@ -10,7 +10,6 @@ namespace AjaxDemo
 		{
 			//1 设置返回的类型 可以在 ashx 中 或者 web.config中添加
 			context.Response.ContentType = "text/html";
-	        string returnHtml = "";
 	        if(context.Request.Form["Zan"] != null)
 	        {
 	            numZan++;
@@ -20,7 +19,7 @@ namespace AjaxDemo
 	            caiNum++;
 	        }
 	        var data = new { ZanNum = numZan, CaiNum = caiNum };
-	        returnHtml = Common_Nvelocity.RenderHTML("YoukuVideo.html", data);
+	        string returnHtml = Common_Nvelocity.RenderHTML("YoukuVideo.html", data);
 	        context.Response.Write(returnHtml);
 		}
 

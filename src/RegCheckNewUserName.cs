@@ -26,7 +26,7 @@ namespace AjaxDemo
             }
             else
             {
-                var userName = context.Request["NewName"].ToString();
+                var userName = context.Request["NewName"];
                 if (existUserList.Contains(userName))
                 {
                     context.Response.Write("用户名已存在，请重新选择用户名");
